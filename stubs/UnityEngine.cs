@@ -21,9 +21,7 @@ namespace UnityEngine
         internal static string pendingScene;
         internal static KeyCode? keyDown;
         internal static readonly List<IEnumerator> coroutines = new List<IEnumerator>();
-        static readonly List<GameObject> objects = new List<GameObject>();
-
-        internal static void Add(GameObject gameObject) => objects.Add(gameObject);
+        internal static readonly List<GameObject> objects = new List<GameObject>();
 
         /// <summary>One frame: a pending load, then Update, the coroutines' next steps and OnGUI.</summary>
         public static void Frame()
@@ -71,7 +69,7 @@ namespace UnityEngine
 
         static void Send(IEnumerable<GameObject> targets, string message, params object[] args)
         {
-            foreach (GameObject gameObject in new List<GameObject>(targets))
+            foreach (GameObject gameObject in targets)
                 foreach (MonoBehaviour script in gameObject.scripts)
                 {
                     MethodInfo method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -95,7 +93,7 @@ namespace UnityEngine
         {
             this.name = name;
             collider = new Collider(this);
-            Engine.Add(this);
+            Engine.objects.Add(this);
         }
 
         public T AddComponent<T>() where T : MonoBehaviour, new()

@@ -43,6 +43,10 @@ public class GameTests
         return commands;
     }
 
+    /// <summary>The watch-ad prompt shown and closed, shown again, NoConnection without a network and closed, then the prompt and the ad.</summary>
+    const string PromptClosedNoConnectionThenAd = "izleyecekmisin shown\nizleyecekmisin hidden\nizleyecekmisin shown\nizleyecekmisin hidden\nNoConnection shown\nNoConnection hidden\n" +
+        "izleyecekmisin shown\nPleaseWait shown\nad shown rewarded video ca-app-pub-0000000000000000/0000000000\nreward\n";
+
     static string Locked(int count) => string.Join(" ", Enumerable.Repeat("kilit1texture", count));
 
     [Fact]
@@ -87,8 +91,7 @@ public class GameTests
             "net on", "tap LevelKilitSistemi Bölüm4", "tap LevelKilitSistemi WatchAd", "look" });
         string output = Play(commands.ToArray());
         Assert.Contains("scene Bölümler\nad loaded rewarded video ca-app-pub-0000000000000000/0000000000\n" +
-            "izleyecekmisin shown\nizleyecekmisin hidden\nizleyecekmisin shown\nizleyecekmisin hidden\nNoConnection shown\nNoConnection hidden\n" +
-            "izleyecekmisin shown\nPleaseWait shown\nad shown rewarded video ca-app-pub-0000000000000000/0000000000\nreward\n", output);
+            PromptClosedNoConnectionThenAd, output);
         Assert.Contains("ad loaded rewarded video ca-app-pub-0000000000000000/0000000000\nscene Bölüm4\n", output);
         Assert.Contains("scene: Bölüm4\n", output);
         Assert.Contains(" unlock4=1\n", output);
@@ -101,8 +104,7 @@ public class GameTests
         commands.AddRange(new[] { "tap LevelKilitSistemi NextLevel", "tap LevelKilitSistemi DontWatchAd2", "tap LevelKilitSistemi NextLevel",
             "net off", "tap LevelKilitSistemi WatchAd2", "tap LevelKilitSistemi TryAgain2", "net on", "tap LevelKilitSistemi NextLevel", "tap LevelKilitSistemi WatchAd2", "look" });
         string output = Play(commands.ToArray());
-        Assert.Contains("izleyecekmisin shown\nizleyecekmisin hidden\nizleyecekmisin shown\nizleyecekmisin hidden\nNoConnection shown\nNoConnection hidden\n" +
-            "izleyecekmisin shown\nPleaseWait shown\nad shown rewarded video ca-app-pub-0000000000000000/0000000000\nreward\n", output);
+        Assert.Contains(PromptClosedNoConnectionThenAd, output);
         Assert.Contains("scene: Bölüm4\n", output);
         Assert.Contains(" unlock4=1\n", output);
     }
