@@ -40,6 +40,8 @@ static class Program
             Engine.Press(key);
         else if (words[0] == "net" && words.Length == 2 && words[1] is "on" or "off")
             Application.internetReachability = words[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+        else if (words[0] == "ad" && words.Length == 2 && words[1] is "watch" or "skip")
+            GoogleMobileAds.Api.RewardBasedVideoAd.Instance.closedEarly = words[1] == "skip";
         else if (words[0] == "look")
             Look();
         else

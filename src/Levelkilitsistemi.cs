@@ -49,8 +49,9 @@ public class LevelKilitSistemi : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// Show runs on every frame while the value stays 2. Nothing in this class sets it back.
-		if (reklamsayisi == 2) {
+		// Waits while the value is 2 until the ad has loaded, then shows it once.
+		if (reklamsayisi == 2 && RewardBasedVideoAd.Instance.IsLoaded()) {
+			reklamsayisi = 1;
 			RewardBasedVideoAd.Instance.Show();
 		}
 	}
@@ -91,6 +92,11 @@ public class LevelKilitSistemi : MonoBehaviour {
         }
     }
 
+    void OnDestroy () {
+        RewardBasedVideoAd.Instance.OnAdClosed -= YeniReklamAl;
+        RewardBasedVideoAd.Instance.OnAdRewarded -= OyuncuyuOdullendir;
+    }
+
     // Use this for initialization
     void Start () {
 
@@ -99,8 +105,7 @@ public class LevelKilitSistemi : MonoBehaviour {
         YeniReklamAl(null, null);
         RewardBasedVideoAd reklam = RewardBasedVideoAd.Instance;
         // RewardBasedVideoAd.Instance is shared across scenes. Removing each handler before adding
-        // it keeps one subscription when this Start runs again after a scene reload, so one reward
-        // or close is not handled twice.
+        // it keeps one subscription per component; OnDestroy removes them when the scene unloads.
         reklam.OnAdClosed -= YeniReklamAl;
         reklam.OnAdClosed += YeniReklamAl;
         reklam.OnAdRewarded -= OyuncuyuOdullendir;

@@ -54,8 +54,8 @@ public class PauseOnClick : MonoBehaviour
             isShowing = !isShowing;
             PauseMenu.SetActive(isShowing);
             // Update and yertemas compare against or write this exact literal, so every pause path
-            // must use the same constant.
-            Time.timeScale = .000000001f;
+            // must use the same constant. A second press unpauses with the menu hidden.
+            Time.timeScale = isShowing ? .000000001f : 1f;
 
         }
         if (kacincilevel == "resume")

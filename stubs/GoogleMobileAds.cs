@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api): no ad service is reached. LoadAd
 // makes an ad loaded at once; Show on a loaded ad prints it and raises its events as a watched and
-// closed ad would; a shown or destroyed ad is no longer loaded. Only the members src/ calls are here.
+// closed ad would, or only the close when the player closes rewarded videos early; a shown or
+// destroyed ad is no longer loaded. Only the members src/ calls are here.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -57,6 +58,8 @@ namespace GoogleMobileAds.Api
         public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
         string adUnitId;
         bool loaded;
+        /// <summary>Set by the host: the player closes each video before its end and earns no reward.</summary>
+        public bool closedEarly;
         public event EventHandler<EventArgs> OnAdClosed;
         public event EventHandler<Reward> OnAdRewarded;
 
@@ -67,13 +70,15 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("ad loaded rewarded video " + adUnitId);
         }
 
+        public bool IsLoaded() => loaded;
+
         public void Show()
         {
             if (!loaded) return;
             loaded = false;
             Console.WriteLine("ad shown rewarded video " + adUnitId);
-            Console.WriteLine("reward");
-            OnAdRewarded?.Invoke(this, new Reward());
+            Console.WriteLine(closedEarly ? "closed early" : "reward");
+            if (!closedEarly) OnAdRewarded?.Invoke(this, new Reward());
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
     }

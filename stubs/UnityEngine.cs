@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement): Unity
 // can't run here. It holds only the members the scripts of src/ call, plus Engine, which plays the
 // engine's part for host/: it builds scenes through the host's function, runs frames, calls the
-// scripts' Start, Update, OnGUI and OnTriggerEnter as Unity does and steps their coroutines. What
-// the scripts do that a player would see or hear is printed to standard output.
+// scripts' Start, Update, OnGUI, OnTriggerEnter and OnDestroy as Unity does and steps their
+// coroutines. What the scripts do that a player would see or hear is printed to standard output.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +28,7 @@ namespace UnityEngine
         {
             if (pendingScene != null)
             {
+                Send(objects, "OnDestroy");
                 objects.Clear();
                 coroutines.Clear();
                 Application.loadedLevelName = pendingScene;

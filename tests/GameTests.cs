@@ -95,6 +95,11 @@ public class GameTests
         Assert.Contains("ad loaded rewarded video ca-app-pub-0000000000000000/0000000000\nscene Bölüm4\n", output);
         Assert.Contains("scene: Bölüm4\n", output);
         Assert.Contains(" unlock4=1\n", output);
+
+        // Closed before its end: shown once, not again on later frames, and nothing unlocked.
+        string closedEarly = Play("tap OnClick PlayNow", "ad skip", "tap LevelKilitSistemi WatchAd", "look", "look");
+        Assert.Single(closedEarly.Split('\n'), line => line.StartsWith("ad shown"));
+        Assert.EndsWith("saved: \n", closedEarly);
     }
 
     [Fact]
@@ -149,10 +154,11 @@ public class GameTests
     public void PauseButtonEscapeAndMainMenu()
     {
         string output = Play("tap OnClick PlayNow", "tap LevelKilitSistemi Bölüm1", "tap PauseOnClick PauseButton", "look", "tap PauseOnClick resume", "look",
-            "key Escape", "look", "key Escape", "look", "tap PauseOnClick PauseButton", "tap PauseOnClick mainmenu", "look");
+            "key Escape", "look", "key Escape", "look",
+            "tap PauseOnClick PauseButton", "tap PauseOnClick PauseButton", "look", "tap PauseOnClick PauseButton", "tap PauseOnClick mainmenu", "look");
         string paused = "scene: Bölüm1\npanels shown: PauseMenu\nlevels: acik1texture " + Locked(29) + "\ntimeScale: 1E-09\nsaved: OyunDonuk=1\n";
         string playing = "scene: Bölüm1\npanels shown: \nlevels: acik1texture " + Locked(29) + "\ntimeScale: 1\nsaved: OyunDonuk=1\n";
         Assert.EndsWith("PauseMenu shown\n" + paused + "PauseMenu hidden\n" + playing + "PauseMenu shown\n" + paused + "PauseMenu hidden\n" + playing +
-            "PauseMenu shown\nscene Menü\nscene: Menü\npanels shown: \ntimeScale: 1\nsaved: OyunDonuk=1\n", output);
+            "PauseMenu shown\nPauseMenu hidden\n" + playing + "PauseMenu shown\nscene Menü\nscene: Menü\npanels shown: \ntimeScale: 1\nsaved: OyunDonuk=1\n", output);
     }
 }
