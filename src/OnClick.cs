@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Unity.Lang;
 
 public class OnClick : MonoBehaviour
 {
@@ -23,11 +22,11 @@ public class OnClick : MonoBehaviour
         }
         if (kacincilevel == "MoreGames")
         {
-            Utils.isC4NOP("https://play.google.com/store/apps/developer?id=ExampleStudio");
+            Application.OpenURL("https://play.google.com/store/apps/developer?id=ExampleStudio");
         }
         if (kacincilevel == "PrivacyPolicy")
         {
-             Utils.isC4NOP("https://docs.google.com/document/d/e/EXAMPLE_DOCUMENT_ID/pub");
+             Application.OpenURL("https://docs.google.com/document/d/e/EXAMPLE_DOCUMENT_ID/pub");
         }
         if (kacincilevel == "Credits")
         {
