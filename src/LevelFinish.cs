@@ -45,7 +45,7 @@ public class LevelFinish : MonoBehaviour {
 			reklamObjesi = new InterstitialAd ("YOUR_INTERSTITIAL_AD_UNIT_ID");
 
 		     // Subscribed on the new object only, so each ad gets exactly one handler.
-		     reklamObjesi.OnAdClosed +=  new System.EventHandler<System.EventArgs>(YeniReklamAl);
+		     reklamObjesi.OnAdClosed += YeniReklamAl;
 
 			AdRequest istek = new AdRequest.Builder ().Build();
 			reklamObjesi.LoadAd (istek);	
